@@ -1,0 +1,21 @@
+using UnityEngine;
+
+[System.Serializable]
+public class LastCube : MonoBehaviour
+{
+    private bool achtrue;
+    
+    public LastCube() {}
+    public void Start()
+    {
+        if (PlayerPrefs.GetInt("Auth") == 1)
+            achtrue = true;
+    }
+    
+    public void OnCollisionEnter(Collision collision)
+    {
+        // Sends again on every collision; Auth is checked only at Start.
+        if (achtrue)
+            GameObject.Find("Camera").GetComponent("SocialAchivments").SendMessage("Achievement7");
+    }
+}

@@ -1,0 +1,52 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class Move_From_Left : MonoBehaviour
+{
+	public float _speed;
+	public float _distance;
+	private GameObject player;
+	private float z;
+	private bool flag;
+
+	public Move_From_Left()
+	{
+		this._speed = 1f;
+		this._distance = 550f;
+		this.flag = true;
+	}
+
+	public virtual void Start()
+	{
+		this.player = GameObject.Find("Player");
+	}
+
+	public virtual void Update()
+	{
+		if (this.flag)
+		{
+			this.z = base.transform.position.z - this.player.transform.position.z;
+			// Starts once the player is within _distance along z; x grows by _speed each frame
+			// until it reaches 30. From x 10 at _speed 1 that is 20 frames.
+			if (!(this.z >= this._distance))
+			{
+				if (!(base.transform.position.x >= 30f))
+				{
+					float newX = base.transform.position.x + this._speed;
+					Vector3 position = base.transform.position;
+					position.x = newX;
+					base.transform.position = position;
+				}
+				else
+				{
+					this.flag = false;
+				}
+			}
+		}
+	}
+
+	public virtual void Main()
+	{
+	}
+}

@@ -1,0 +1,36 @@
+using GooglePlayGames.BasicApi;
+using GooglePlayGames;
+using UnityEngine;
+
+public class SocialsActivate : MonoBehaviour {
+
+	int auth = 0;
+
+	void Start () {
+
+		auth = PlayerPrefs.GetInt ("Auth");
+
+		if (auth != 2) {
+			PlayGamesPlatform.Activate ();
+		}
+	}
+
+	void Auth () {
+
+		// Only an unset value prompts sign-in. After success (1) or refusal (2) this method does
+		// not ask again.
+		if (auth < 1) {
+			Social.localUser.Authenticate ((bool done) => {
+				if(done){
+					PlayerPrefs.SetInt("Auth", 1);
+					PlayerPrefs.Save();
+				}else{
+					PlayerPrefs.SetInt("Auth", 2);
+					PlayerPrefs.Save();
+				}
+			}
+		);
+		}
+	}
+
+}
