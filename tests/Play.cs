@@ -47,5 +47,22 @@ public abstract class Play
 		Tap(r.x + r.width / 2, r.y + r.height / 2);
 	}
 
+	/// <summary>From the logo, a tap to play, to the main menu.</summary>
+	protected void MainMenu()
+	{
+		Start(0);
+		Tap(960, 100);
+		Press("_play");
+		Run(10);
+	}
+
+	/// <summary>Loads a race scene and taps twice: past the countdown, then past the go banner.</summary>
+	protected void Race(int scene)
+	{
+		Start(scene);
+		Tap(960, 900);
+		Tap(960, 900);
+	}
+
 	protected static T Script<T>(string objectName) where T : Component => GameObject.Find(objectName).GetComponent<T>();
 }

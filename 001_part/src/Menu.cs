@@ -1131,9 +1131,9 @@ ship.SetActive(true);
 }
 public virtual void  Update (){
 // Quitting waits until ad has been set, so the interstitial requested by the close button gets a
-// chance to appear first.
+// chance to appear first. With ads off no interstitial is asked for, so it quits at once.
 if(adquit){
-if(ad){
+if(ad || PlayerPrefs.GetInt("AdsDisabled") == 1){
 Application.Quit();
 }
 }

@@ -54,9 +54,11 @@ public class AdMob : MonoBehaviour {
 	void Send(){
 		
 		if (gameObject.GetComponent ("Interface_Level")) {
-			gameObject.GetComponent ("Interface_Level").SendMessage ("Ad");
+			gameObject.GetComponent ("Interface_Level").SendMessage ("MarkAdReady");
 		} else if (gameObject.GetComponent ("Interface_Random")) {
-			gameObject.GetComponent ("Interface_Random").SendMessage ("Ad");
+			gameObject.GetComponent ("Interface_Random").SendMessage ("EnableAd");
+		} else if (gameObject.GetComponent ("Menu")) {
+			gameObject.GetComponent ("Menu").SendMessage ("Ad");
 		}
 	}
 

@@ -24,6 +24,7 @@ public class ScoreSubmit : MonoBehaviour {
 
 	void Start () {
 	auth = PlayerPrefs.GetInt ("Auth");
+	Score ();
 	}
 
 	//Reports the best scores

@@ -12,6 +12,7 @@ public class SocialsActivate : MonoBehaviour {
 
 		if (auth != 2) {
 			PlayGamesPlatform.Activate ();
+			Auth ();
 		}
 	}
 
