@@ -463,6 +463,7 @@ namespace UnityEngine
 			foreach (GameObject g in objects.Where(g => g.transform.parent == null && !g.keep).ToList()) Remove(g);
 			routines.RemoveAll(r => r.owner.Gone);
 			touching.Clear();
+			drawn.Clear();
 			pending = -1;
 			pendingAsync = null;
 			level = index;
