@@ -11,10 +11,7 @@ namespace GoogleMobileAds
 
 namespace GoogleMobileAds.Api
 {
-	public class AdFailedToLoadEventArgs : EventArgs
-	{
-		public string Message;
-	}
+	public class AdFailedToLoadEventArgs : EventArgs {}
 
 	public class AdRequest
 	{

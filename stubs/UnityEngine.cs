@@ -16,7 +16,7 @@ namespace UnityEngine
 		internal bool destroyed;
 
 		public Object() {}
-		public Object(string name) { objectName = name; }
+		protected Object(string name) { objectName = name; }
 
 		public virtual string name { get => objectName; set => objectName = value; }
 
