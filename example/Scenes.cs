@@ -64,12 +64,7 @@ public static class Scenes
 
 	static void Challenge(int index)
 	{
-		GameObject cam = RaceCamera();
-		cam.AddComponent<Interface_Random>();
-		cam.AddComponent<AdMob>();
-		cam.AddComponent<SocialAchivments>();
-		cam.AddComponent<Settings>();
-		Analytics(cam);
+		Analytics(RaceCamera(typeof(Interface_Random)));
 		GameObject player = Ship();
 		Random_Terrain terrain = player.AddComponent<Random_Terrain>();
 		for (int theme = 1; theme <= 5; theme++)
@@ -99,11 +94,7 @@ public static class Scenes
 
 	static void Arcade(int n)
 	{
-		GameObject cam = RaceCamera();
-		cam.AddComponent<Interface_Level>();
-		cam.AddComponent<AdMob>();
-		cam.AddComponent<SocialAchivments>();
-		cam.AddComponent<Settings>();
+		GameObject cam = RaceCamera(typeof(Interface_Level));
 		cam.AddComponent<Crash_Count>();
 		Analytics(cam);
 		if (n == 5) cam.AddComponent<To5lvl>();
@@ -147,12 +138,17 @@ public static class Scenes
 		Place(new GameObject("Player"), 30, 0, 30);
 	}
 
-	static GameObject RaceCamera()
+	/// <summary>The race camera with its screen (Interface_Level or Interface_Random), ads, achievements and settings.</summary>
+	static GameObject RaceCamera(Type screen)
 	{
 		GameObject cam = Place(new GameObject("Camera"), 30, 5, 0);
 		cam.AddComponent<Camera>();
 		cam.AddComponent<AudioSource>();
 		cam.AddComponent<Camera_Follow>();
+		cam.AddComponent(screen);
+		cam.AddComponent<AdMob>();
+		cam.AddComponent<SocialAchivments>();
+		cam.AddComponent<Settings>();
 		return cam;
 	}
 
