@@ -36,6 +36,7 @@ public class RaceTests : Play
 		Assert.True(Drawn("_crash"));
 		Assert.Equal(1, PlayerPrefs.GetInt("Crash"));
 		Assert.Contains("vibrate", events);
+		Assert.Contains("sound _crash", events);
 		RunUntil(() => Drawn("_tap"));
 		Tap(960, 900);
 		Run(1);
@@ -95,8 +96,11 @@ public class RaceTests : Play
 		Press("_restart");
 		Assert.Equal(0f, Time.timeScale);
 		Assert.True(Drawn("_rewarp"));
+		Run(30);
+		Assert.NotEqual(30f, Camera.position.x);
 		Press("_no");
 		Assert.Equal(1f, Time.timeScale);
+		Assert.Equal(30f, Camera.position.x, 0.01f);
 		Press("_restart");
 		Press("_yes");
 		Run(2);
