@@ -104,7 +104,7 @@ namespace UnityEngine
 
 		public Component GetComponent(string type) => gameObject.GetComponent(type);
 		public Component GetComponent(Type type) => gameObject.GetComponent(type);
-		public Component[] GetComponentsInChildren(Type type) => gameObject.InChildren(type).ToArray();
+		public Component[] GetComponentsInChildren(Type type) => gameObject.GetComponentsInChildren(type);
 		public T[] GetComponentsInChildren<T>() where T : Component => gameObject.InChildren(typeof(T)).Cast<T>().ToArray();
 		public void SendMessage(string method) => gameObject.SendMessage(method);
 

@@ -45,8 +45,7 @@ public class JoinTests : Play
 	{
 		Start(0);
 		Assert.Equal(1, PlayerPrefs.GetInt("Auth"));
-		Host.Reset(1920, 1080, null, 7);
-		Scenes.Register();
+		Restart();
 		LocalUser.Answer = false;
 		Start(0);
 		Assert.Equal(2, PlayerPrefs.GetInt("Auth"));
