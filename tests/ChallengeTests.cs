@@ -14,6 +14,9 @@ public class ChallengeTests : Play
 		Assert.True(Host.Objects.Where(g => g.GetComponent<Cube_Sound>()).Min(g => g.transform.position.z) > Player.position.z + 1000);
 		Assert.True(Host.Objects.Where(g => g.GetComponent<Cube_Sound>()).Max(g => g.transform.position.z) > 80000);
 		Assert.Matches(new Regex(@"^Time: 00 : 00 : 02\.\d$"), GameObject.Find("Score").guiText.text);
+		Player.position = new Vector3(30, 0, 2600);
+		Run(1);
+		Assert.Equal(3000f, Host.Objects.Where(g => g.name.StartsWith("terrain")).Max(g => g.transform.position.z));
 	}
 
 	[Fact]

@@ -64,6 +64,7 @@ public class RaceTests : Play
 		Assert.Equal(2, PlayerPrefs.GetInt("Level"));
 		Assert.True(Drawn("_finish"));
 		RunUntil(() => Drawn("_tap_next"));
+		Assert.Equal(3000f, Host.Objects.Where(g => g.name == "road3").Max(g => g.transform.position.z));
 		Tap(960, 900);
 		Run(2);
 		Assert.Equal(5, Application.loadedLevel);

@@ -154,11 +154,11 @@ public class Level : MonoBehaviour
 		else
 		{
 			// After the opening pieces, a new road3 spawns each time this object's z passes
-			// counter - 500. For example, at z 2501 with counter 3000 it goes to z 5501, and the
+			// counter - 500. For example, at z 2501 with counter 3000 it goes to z 3000, and the
 			// next threshold becomes 3750.
 			if (!(transform.position.z <= (float)counter - 500f))
 			{
-				UnityEngine.Object.Instantiate(_road3, new Vector3(30, 0, transform.position.z + (float)counter), Quaternion.Euler(270, 0, 0));
+				UnityEngine.Object.Instantiate(_road3, new Vector3(30, 0, (float)counter), Quaternion.Euler(270, 0, 0));
 				counter += 1250;
 			}
 		}

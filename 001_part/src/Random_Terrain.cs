@@ -1259,12 +1259,12 @@ public class Random_Terrain : MonoBehaviour
 				}
 				else
 				{
-					// Endless phase: spawns when z passes counter-500. The new piece sits at z +
-					// counter, not at counter. Example: counter=3000 and z=2501 give a piece at
-					// 5501, and counter becomes 4250, so the next spawn is due at z>3750.
+					// Endless phase: spawns when z passes counter-500. The new piece sits at
+					// counter. Example: counter=3000 and z=2501 give a piece at 3000, and
+					// counter becomes 4250, so the next spawn is due at z>3750.
 					if (transform.position.z > counter - 500)
 					{
-						Instantiate(ter3, new Vector3(30, 0, transform.position.z + counter), Quaternion.Euler(new Vector3(270, 0, 0)));
+						Instantiate(ter3, new Vector3(30, 0, counter), Quaternion.Euler(new Vector3(270, 0, 0)));
 						counter += 1250;
 					}
 				}
