@@ -41,10 +41,14 @@ public class JoinTests : Play
 	}
 
 	[Fact]
-	public void FirstStartSignsInAndStoresTheAnswer()
+	public void StartSignsInUnlessRefusedAndStoresTheAnswer()
 	{
 		Start(0);
 		Assert.Equal(1, PlayerPrefs.GetInt("Auth"));
+		Restart();
+		PlayerPrefs.SetInt("Auth", 1);
+		Start(0);
+		Assert.Equal(2, Count("sign-in accepted"));
 		Restart();
 		LocalUser.Answer = false;
 		Start(0);

@@ -18,9 +18,9 @@ public class SocialsActivate : MonoBehaviour {
 
 	void Auth () {
 
-		// Only an unset value prompts sign-in. After success (1) or refusal (2) this method does
-		// not ask again.
-		if (auth < 1) {
+		// An unset value or an earlier success (1) signs in again; after refusal (2) this method
+		// does not ask again.
+		if (auth < 2) {
 			Social.localUser.Authenticate ((bool done) => {
 				if(done){
 					PlayerPrefs.SetInt("Auth", 1);
