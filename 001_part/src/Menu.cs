@@ -1222,6 +1222,7 @@ if(!ship.activeInHierarchy){
 ship.SetActive(true);
 }
 reseted = true;
+crashesonce = true;
 resetyesaudio = false;
 audiocont = false;
 }
